@@ -252,7 +252,7 @@ namespace Client_Application__Socket
 			}
 		}
 
-        private void ReadCostingRate()
+        internal void ReadCostingRate()
         {
             string tmpstr;
             // File Info 
@@ -324,8 +324,8 @@ namespace Client_Application__Socket
 					System.Net.Sockets.SocketType.Stream, 
 					System.Net.Sockets.ProtocolType.Tcp );
 
-				System.Net.IPAddress ip  = IPAddress.Parse("203.0.113.20");
-				int iPortNo = System.Convert.ToInt16("1230");
+				System.Net.IPAddress ip  = IPAddress.Parse(Program.ServerIP);
+				int iPortNo = System.Convert.ToInt16(Program.Port);
 
 				System.Net.IPEndPoint ipEnd = new System.Net.IPEndPoint(ip , iPortNo);
 				m_clientSocket.Connect(ipEnd);
