@@ -239,7 +239,7 @@ namespace Client_Application__Socket
 				{
 					sr = new StreamReader(Program.AppPath + "\\RowSettings.txt");
 					Program.RowStr = sr.ReadToEnd();					
-					Program.RWS = Regex.Split(Program.RowStr, "\r\n");
+					Program.RWS = Regex.Split(Program.RowStr, "\r?\n");
 					sr.Close();
 				}
 
@@ -390,7 +390,9 @@ namespace Client_Application__Socket
 
 				if((szData.ToString().IndexOf("#") !=-1) && (szData.ToString().IndexOf("*") !=-1))
 				{
-					ReadData(szData.ToString());
+					// The grid's table is changed on the window's thread: Mono's grid fails when the feed's thread changes it.
+					if (!this.IsDisposed)
+						this.BeginInvoke(new Action<string>(this.ReadData), new object[]{szData.ToString()});
 				}
 				WaitForData();
 			}
@@ -452,6 +454,7 @@ namespace Client_Application__Socket
 
 		private void OnUpdateStatusBar(string dttm)
 		{
+			Program.MainForm.StatusStrip.Items[0].Text = dttm;
 		}
 
 		//	Display Columns Function.
@@ -556,7 +559,7 @@ namespace Client_Application__Socket
 							{
 								b[k] = a[j];
 								j++;
-								status[i,k] = Convert.ToInt16(a[j]);
+								status[i+2,k] = Convert.ToInt16(a[j]);
 								k++;
 							}
 						}
@@ -565,37 +568,37 @@ namespace Client_Application__Socket
 						if(!string.IsNullOrEmpty(Program.AItem1))
 						{
 							if(b[0].ToString() == Program.AItem1)
-								Program.NewVal1 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal1;
+								Program.NewVal1 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal1;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem2))
 						{
 							if(b[0].ToString() == Program.AItem2)
-								Program.NewVal2 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal2;
+								Program.NewVal2 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal2;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem3))
 						{
 							if(b[0].ToString() == Program.AItem3)
-								Program.NewVal3 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal3;
+								Program.NewVal3 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal3;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem4))
 						{
 							if(b[0].ToString() == Program.AItem4)
-								Program.NewVal4 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal4;
+								Program.NewVal4 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal4;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem5))
 						{
 							if(b[0].ToString() == Program.AItem5)
-								Program.NewVal5 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal5;
+								Program.NewVal5 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal5;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem6))
 						{
 							if(b[0].ToString() == Program.AItem6)
-								Program.NewVal6 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal6;
+								Program.NewVal6 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal6;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem7))
 						{
 							if(b[0].ToString() == Program.AItem7)
-								Program.NewVal7 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal7;
+								Program.NewVal7 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal7;
 						}
 
 						dttb.Rows.Add(b);
@@ -616,7 +619,7 @@ namespace Client_Application__Socket
 						{
 							b[k] = a[j];
 							j++;
-							status[i,k] = Convert.ToInt16(a[j]);
+							status[i+2,k] = Convert.ToInt16(a[j]);
 							k++;
 						}
 					}
@@ -625,37 +628,37 @@ namespace Client_Application__Socket
 					if(!string.IsNullOrEmpty(Program.AItem1))
 					{
 						if(b[0].ToString() == Program.AItem1)
-							Program.NewVal1 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal1;
+							Program.NewVal1 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal1;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem2))
 					{
 						if(b[0].ToString() == Program.AItem2)
-							Program.NewVal2 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal2;
+							Program.NewVal2 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal2;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem3))
 					{
 						if(b[0].ToString() == Program.AItem3)
-							Program.NewVal3 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal3;
+							Program.NewVal3 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal3;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem4))
 					{
 						if(b[0].ToString() == Program.AItem4)
-							Program.NewVal4 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal4;
+							Program.NewVal4 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal4;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem5))
 					{
 						if(b[0].ToString() == Program.AItem5)
-							Program.NewVal5 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal5;
+							Program.NewVal5 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal5;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem6))
 					{
 						if(b[0].ToString() == Program.AItem6)
-							Program.NewVal6 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal6;
+							Program.NewVal6 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal6;
 					}
 					if(!string.IsNullOrEmpty(Program.AItem7))
 					{
 						if(b[0].ToString() == Program.AItem7)
-							Program.NewVal7 = Convert.ToDecimal(b[ltpcol]) + Program.ItemVal7;
+							Program.NewVal7 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal7;
 					}
 
 					dttb.Rows.Add(b);
@@ -777,7 +780,7 @@ namespace Client_Application__Socket
 
                                 sr = new StreamReader(Program.AppPath + "\\RowSettings.txt");
                                 Program.RowStr = sr.ReadToEnd();
-                                Program.RWS = Regex.Split(Program.RowStr, "\r\n");
+                                Program.RWS = Regex.Split(Program.RowStr, "\r?\n");
 
                                 sr.Close();
                             }
@@ -862,7 +865,7 @@ namespace Client_Application__Socket
                 }
                 for (i = 2; i <= dgvmarket.RowCount; i++)
 				{
-					for (j = 1; j <= cols - 1; j++)
+					for (j = 1; j <= cols; j++)
 					{
 						if (changesym.Contains(dgvmarket.Rows[i-2].Cells[0].Value.ToString()))
 						{
@@ -915,6 +918,8 @@ namespace Client_Application__Socket
 						}
 					}
 				}
+				// Mono's DataGridView does not repaint after a cell style change.
+				dgvmarket.Invalidate();
 
 				if(!string.IsNullOrEmpty(Program.AItem1))
 					Program.MainForm.StatusStrip.Items[1].Text = Program.Item1 + Program.NewVal1.ToString();
@@ -1009,12 +1014,15 @@ namespace Client_Application__Socket
 					}
 				}
 
+				// Mono's DataGridView loses a row added to a bound table after it is cleared: unbind while refilling.
+				dgvmarket.DataSource = null;
 				dttb.Rows.Clear();
 
 				for (i = 0; i < Program.RWS.GetUpperBound(0); i++)
 				{
 					DisplayQuote(rs[i]);
 				}
+				DisplayDataGridView(dttb);
 			}
 		}
 	}

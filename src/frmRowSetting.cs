@@ -170,9 +170,9 @@ namespace Client_Application__Socket
                 SRdr = new StreamReader(Program.AppPath + "\\RowSettings.txt");
                 Program.RowStr = SRdr.ReadToEnd();
                 // The saved file is read back and split on CRLF, because WriteLine ends every line
-                // with one. The split gives an empty last element, so two saved items give three
-                // entries.
-                Program.RWS = System.Text.RegularExpressions.Regex.Split(Program.RowStr, "\r\n");
+                // with one (LF alone under Mono, which the split takes too). The split gives an empty
+                // last element, so two saved items give three entries.
+                Program.RWS = System.Text.RegularExpressions.Regex.Split(Program.RowStr, "\r?\n");
                 SRdr.Close();
                 diff = false;
                 MessageBox.Show("Item Sequence Saved", "Save", MessageBoxButtons.OK);

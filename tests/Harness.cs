@@ -33,6 +33,9 @@ namespace Client_Application__Socket.Tests
             server.Start();
             server.BeginOutputReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:28080/");
+            // Each market watch leaves its two answers from the server unclosed, as the program does once a run;
+            // Mono then holds their connections, so the many market watches of one test run need more of them.
+            ServicePointManager.DefaultConnectionLimit = 100;
             Assert.IsTrue(Harness.Until(() => { lock (Output) return Output.Count > 0; }), "the stand-in did not start");
         }
 
@@ -65,15 +68,17 @@ namespace Client_Application__Socket.Tests
         {
             if (Program.MainForm.MWatch != null && Program.MainForm.MWatch.m_clientSocket != null)
                 Program.MainForm.MWatch.m_clientSocket.Close();
+            // The feed's last updates reach the window before it goes.
+            DateTime end = DateTime.Now.AddMilliseconds(300);
+            Until(() => DateTime.Now > end);
             Program.MainForm.Dispose();
-            Application.DoEvents();
             Directory.Delete(AppPath, true);
         }
 
         /// <summary>Lets the window process its messages until the condition holds or ten seconds pass.</summary>
-        public static bool Until(Func<bool> condition)
+        public static bool Until(Func<bool> condition, int seconds = 10)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition())
             {
                 if (DateTime.Now > end) return false;

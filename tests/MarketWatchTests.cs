@@ -1,0 +1,152 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace Client_Application__Socket.Tests
+{
+    [TestFixture]
+    public class MarketWatchTests : Harness
+    {
+        static string Rows(frmMarketWatch mw)
+        {
+            string rows = "";
+            for (int r = 0; r < mw.dgvmarket.Rows.Count; r++)
+                if (mw.dgvmarket.Rows[r].Cells[0].Value != null && mw.dgvmarket.Rows[r].Cells[0].Value != DBNull.Value)
+                    rows += (rows == "" ? "" : ",") + mw.dgvmarket.Rows[r].Cells[0].Value;
+            return rows;
+        }
+
+        static DataGridViewCell Cell(frmMarketWatch mw, string symbol, string column)
+        {
+            foreach (DataGridViewRow row in mw.dgvmarket.Rows)
+                if (symbol.Equals(row.Cells[0].Value)) return row.Cells[column];
+            return null;
+        }
+
+        [Test]
+        public void RowsFollowRowSettingsAndTicksColourTheirCells()
+        {
+            File.WriteAllText(AppPath + "/RowSettings.txt", "CRUDE\nGOLD\nSILVER\n");
+            frmMarketWatch mw = OpenMarketWatch();
+            Assert.IsTrue(Until(() => Rows(mw) == "CRUDE,GOLD,SILVER"), Rows(mw));
+            // Every flag of the first packet is 2 (unchanged): nothing is coloured yet.
+            foreach (DataGridViewRow row in mw.dgvmarket.Rows)
+                foreach (DataGridViewCell cell in row.Cells)
+                    Assert.AreEqual(Color.Empty, cell.Style.BackColor, "cell " + cell.ColumnIndex + " of row " + row.Index);
+
+            // A value that moves takes the high or low colour by the way it moved, in every value column.
+            string[] columns = { "Bid", "Ask", "LTP" };
+            string[,] last = new string[3, 3];
+            Color[,] expected = new Color[3, 3];
+            bool[] coloured = new bool[3];
+            Assert.IsTrue(Until(() =>
+            {
+                for (int r = 0; r < 3; r++)
+                    for (int c = 0; c < 3; c++)
+                    {
+                        DataGridViewCell cell = mw.dgvmarket.Rows[r].Cells[columns[c]];
+                        string value = cell.Value.ToString();
+                        if (last[r, c] != null && value != last[r, c])
+                        {
+                            int move = decimal.Parse(value, CultureInfo.InvariantCulture).CompareTo(decimal.Parse(last[r, c], CultureInfo.InvariantCulture));
+                            expected[r, c] = move > 0 ? Program.BackHigh : move < 0 ? Program.BackLow : Color.Empty;
+                        }
+                        last[r, c] = value;
+                        if (!expected[r, c].IsEmpty && cell.Style.BackColor == expected[r, c]) coloured[c] = true;
+                    }
+                return coloured[0] && coloured[1] && coloured[2];
+            }, 20), "coloured Bid, Ask, LTP: " + string.Join(", ", coloured));
+        }
+
+        [Test]
+        public void CastingRateSymbolKeepsItsRowAndSlot()
+        {
+            File.WriteAllText(AppPath + "/CostSettings.txt", "GOLD,Gold ,10\n");
+            frmMarketWatch mw = OpenMarketWatch();
+            Assert.IsTrue(Until(() => Cell(mw, "GOLD", "LTP") != null
+                && Program.MainForm.StatusStrip.Items[1].Text == "Gold " + (decimal.Parse(Cell(mw, "GOLD", "LTP").Value.ToString(), CultureInfo.InvariantCulture) + 10)),
+                Rows(mw) + " / " + Program.MainForm.StatusStrip.Items[1].Text);
+        }
+
+        [Test]
+        public void ServerTimeShowsInConnectionLabel()
+        {
+            OpenMarketWatch();
+            Assert.IsTrue(Until(() => Regex.IsMatch(Program.MainForm.StatusStrip.Items[0].Text, @"^\d{1,2}:\d\d:\d\d$")),
+                Program.MainForm.StatusStrip.Items[0].Text);
+        }
+
+        [Test]
+        public void RowsSaveReordersTheGrid()
+        {
+            File.WriteAllText(AppPath + "/RowSettings.txt", "GOLD\nSILVER\nCRUDE\n");
+            frmMarketWatch mw = OpenMarketWatch();
+            Assert.IsTrue(Until(() => Rows(mw) == "GOLD,SILVER,CRUDE"), Rows(mw));
+            Program.MainForm.mnurows.PerformClick();
+            frmRowSetting rows = Program.MainForm.RSetting;
+            CollectionAssert.AreEqual(new[] { "GOLD", "SILVER", "CRUDE", "COPPER", "NICKEL" }, rows.lsttotal.Items);
+            rows.lstselected.SelectedIndex = 1;
+            rows.cmdremove.PerformClick();
+            rows.lstselected.SelectedIndex = 1;
+            rows.cmdup.PerformClick();
+            Assert.AreEqual("Save", Answer("OK", () => rows.cmdsave.PerformClick()));
+            Assert.IsTrue(Until(() => Rows(mw) == "CRUDE,GOLD"), Rows(mw));
+        }
+
+        [Test]
+        public void ColumnsHideWhatIsUnchecked()
+        {
+            frmMarketWatch mw = OpenMarketWatch();
+            Assert.IsTrue(Until(() => Rows(mw) != ""));
+            Program.MainForm.mnucolumns.PerformClick();
+            Program.MainForm.chklst1.SetItemChecked(Program.MainForm.chklst1.Items.IndexOf("Ask"), false);
+            Program.MainForm.cmdok1.PerformClick();
+            Assert.AreEqual("'Symbol','Bid','LTP'", Program.StrCol);
+            Assert.AreEqual(Program.StrCol, File.ReadAllLines(AppPath + "/Settings.txt")[7]);
+            string time = Program.MainForm.StatusStrip.Items[0].Text;
+            Assert.IsTrue(Until(() => Program.MainForm.StatusStrip.Items[0].Text != time), "no update from the feed");
+            Assert.IsFalse(mw.dgvmarket.Columns["Ask"].Visible);
+            Assert.IsTrue(mw.dgvmarket.Columns["Bid"].Visible && mw.dgvmarket.Columns["LTP"].Visible);
+        }
+
+        [Test]
+        public void SettingsSavedAreRestored()
+        {
+            frmMarketWatch mw = OpenMarketWatch();
+            mw.dgvmarket.Font = new Font("Verdana", 14F);
+            mw.dgvmarket.RowsDefaultCellStyle.ForeColor = Color.Navy;
+            mw.dgvmarket.RowsDefaultCellStyle.BackColor = Color.LightYellow;
+            Program.BackHigh = Color.Blue;
+            Program.BackLow = Color.Orange;
+            Program.ForeHigh = Color.Yellow;
+            Program.ForeLow = Color.Black;
+            Program.StrCol = "'Symbol','LTP'";
+            Program.MainForm.SaveToFile();
+            Program.BackHigh = Program.BackLow = Program.ForeHigh = Program.ForeLow = Program.MWFColor = Program.MWBColor = Color.Empty;
+            Program.StrCol = null;
+            Program.MWFont = null;
+            Program.MainForm.RestoreFromFile();
+            Assert.AreEqual(14F, Program.MWFont.Size);
+            Assert.AreEqual(Color.Navy, Program.MWFColor);
+            Assert.AreEqual(Color.LightYellow, Program.MWBColor);
+            Assert.AreEqual(new[] { Color.Blue, Color.Orange, Color.Yellow, Color.Black },
+                new[] { Program.BackHigh, Program.BackLow, Program.ForeHigh, Program.ForeLow });
+            Assert.AreEqual("'Symbol','LTP'", Program.StrCol);
+        }
+
+        [Test]
+        public void ExitSavesSettingsAndLoginAndLogsOut()
+        {
+            OpenMarketWatch();
+            Assert.AreEqual("LiveRate Client", Answer("Yes", () => Program.MainForm.mnuexit.PerformClick()));
+            Assert.IsTrue(File.Exists(AppPath + "/Settings.txt"));
+            Assert.AreEqual("demo", Application.CommonAppDataRegistry.GetValue("User"));
+            Assert.AreEqual(StandIn.FeedPort, Application.CommonAppDataRegistry.GetValue("Port"));
+            Assert.IsTrue(Until(() => { lock (StandIn.Output) return StandIn.Output.Contains("Logout: demo"); }));
+        }
+    }
+}
