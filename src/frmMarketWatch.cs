@@ -104,6 +104,7 @@ namespace Client_Application__Socket
             // dgvmarket
             // 
             this.dgvmarket.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvmarket.ContextMenuStrip = this.ContextMenuStrip1;
             this.dgvmarket.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvmarket.Location = new System.Drawing.Point(0, 0);
             this.dgvmarket.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
@@ -128,6 +129,7 @@ namespace Client_Application__Socket
             this.mnuexcel.Name = "mnuexcel";
             this.mnuexcel.Size = new System.Drawing.Size(160, 22);
             this.mnuexcel.Text = "Export To Excel";
+            this.mnuexcel.Click += new System.EventHandler(this.mnuexcel_Click);
             // 
             // timer1
             // 
@@ -969,6 +971,41 @@ namespace Client_Application__Socket
             this.Height = Program.ScreenH;
         }
 		#endregion
+
+		//	Export To Excel: the grid's visible columns and its rows, in its order, to a comma-separated file.
+		private void mnuexcel_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				StreamWriter Sw = null;
+				Sw = new StreamWriter(Program.AppPath + "\\MarketWatch.csv");
+				string line = "";
+				foreach (DataGridViewColumn c in dgvmarket.Columns)
+				{
+					if (c.Visible)
+						line = line + (line == "" ? "" : ",") + c.HeaderText;
+				}
+				Sw.WriteLine(line);
+				foreach (DataGridViewRow r in dgvmarket.Rows)
+				{
+					if (r.IsNewRow)
+						continue;
+					line = "";
+					foreach (DataGridViewColumn c in dgvmarket.Columns)
+					{
+						if (c.Visible)
+							line = line + (line == "" ? "" : ",") + r.Cells[c.Index].Value;
+					}
+					Sw.WriteLine(line);
+				}
+				Sw.Close();
+				MessageBox.Show("Market Watch Exported To " + Program.AppPath + "\\MarketWatch.csv", "Export To Excel", MessageBoxButtons.OK);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Source + "\n" + ex.ToString(), "Error in Export To Excel", MessageBoxButtons.OK);
+			}
+		}
 
 		private void timer1_Tick(object sender, EventArgs e)
 		{

@@ -124,10 +124,10 @@ namespace Client_Application__Socket.Tests
             return Answer("OK", () => login.cmdlogin.PerformClick());
         }
 
-        /// <summary>Logs in with the shipped user and opens View > MarketWatch, waiting for the feed's first packet.</summary>
-        public static frmMarketWatch OpenMarketWatch()
+        /// <summary>Logs in (the shipped user unless told) and opens View > MarketWatch, waiting for the feed's first packet.</summary>
+        public static frmMarketWatch OpenMarketWatch(string user = "demo", string password = "demo123")
         {
-            Login("demo", "demo123");
+            Login(user, password);
             Program.MainForm.mnumarketwatch.PerformClick();
             Assert.IsTrue(Until(() => Program.TotItem > 0), "no packet from the feed");
             return Program.MainForm.MWatch;
