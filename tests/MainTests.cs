@@ -1,5 +1,4 @@
 using System.IO;
-using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace Client_Application__Socket.Tests
@@ -12,7 +11,7 @@ namespace Client_Application__Socket.Tests
         {
             Assert.IsFalse(Program.MainForm.ViewMenu.Enabled);
             Assert.IsFalse(Program.MainForm.SettingsMenu.Enabled);
-            StringAssert.StartsWith("Time---", Program.MainForm.StatusStrip.Items[4].Text);
+            Assert.AreEqual("Date---" + System.DateTime.Now.ToShortDateString(), Program.MainForm.StatusStrip.Items[3].Text);
         }
 
         [Test]

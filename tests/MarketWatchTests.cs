@@ -141,12 +141,18 @@ namespace Client_Application__Socket.Tests
         [Test]
         public void ExitSavesSettingsAndLoginAndLogsOut()
         {
+            foreach (string name in new[] { "User", "Pass", "ServerIP", "Port" })
+                Application.CommonAppDataRegistry.DeleteValue(name, false);
             OpenMarketWatch();
             Assert.AreEqual("LiveRate Client", Answer("Yes", () => Program.MainForm.mnuexit.PerformClick()));
             Assert.IsTrue(File.Exists(AppPath + "/Settings.txt"));
-            Assert.AreEqual("demo", Application.CommonAppDataRegistry.GetValue("User"));
-            Assert.AreEqual(StandIn.FeedPort, Application.CommonAppDataRegistry.GetValue("Port"));
             Assert.IsTrue(Until(() => { lock (StandIn.Output) return StandIn.Output.Contains("Logout: demo"); }));
+            // The next login form starts from what Exit saved.
+            frmLogin login = new frmLogin();
+            login.Show();
+            Assert.AreEqual(new[] { "demo", "demo123", "127.0.0.1", StandIn.FeedPort },
+                new[] { login.txtusername.Text, login.txtpassword.Text, login.txtserverip.Text, login.txtport.Text });
+            login.Close();
         }
     }
 }
