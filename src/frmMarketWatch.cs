@@ -214,6 +214,7 @@ namespace Client_Application__Socket
 				st = response.GetResponseStream();
 				sr = new StreamReader(st);
 				answer = sr.ReadLine().Trim();
+				sr.Close();
 				
                 if(answer=="False")
                     mnuexcel.Enabled = false;
@@ -230,6 +231,7 @@ namespace Client_Application__Socket
 				st = response.GetResponseStream();
 				sr = new StreamReader(st);
 				answer = sr.ReadLine().Trim();
+				sr.Close();
 				if(!string.IsNullOrEmpty(answer))
 				{
 					Symbols = "<Symbol>" + answer + "<Symbolend>";

@@ -33,9 +33,6 @@ namespace Client_Application__Socket.Tests
             server.Start();
             server.BeginOutputReadLine();
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:28080/");
-            // Each market watch leaves its two answers from the server unclosed, as the program does once a run;
-            // Mono then holds their connections, so the many market watches of one test run need more of them.
-            ServicePointManager.DefaultConnectionLimit = 100;
             Assert.IsTrue(Harness.Until(() => { lock (Output) return Output.Count > 0; }), "the stand-in did not start");
         }
 

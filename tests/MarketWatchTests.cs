@@ -63,6 +63,17 @@ namespace Client_Application__Socket.Tests
         }
 
         [Test]
+        public void MarketWatchOpensAgainAfterClosing()
+        {
+            frmMarketWatch first = OpenMarketWatch();
+            first.Close();
+            Assert.IsNull(Answer("OK", () => Program.MainForm.mnumarketwatch.PerformClick()));
+            frmMarketWatch again = Program.MainForm.MWatch;
+            Assert.AreNotSame(first, again);
+            Assert.IsTrue(Until(() => Cell(again, "GOLD", "LTP") != null), Rows(again));
+        }
+
+        [Test]
         public void CastingRateSymbolKeepsItsRowAndSlot()
         {
             File.WriteAllText(AppPath + "/CostSettings.txt", "GOLD,Gold ,10\n");
