@@ -320,23 +320,30 @@ namespace Client_Application__Socket
         {
             int i = 0;
             FontDialog1.ShowDialog();
-            MWatch.dgvmarket.Font = FontDialog1.Font;
-            Program.MWFont = FontDialog1.Font;
+            Font font = (Font)FontDialog1.Font.Clone(); // Mono's dialog disposes the font it hands out once another is picked
+            MWatch.dgvmarket.Font = font;
+            MWatch.dgvmarket.DefaultCellStyle.Font = MWatch.dgvmarket.ColumnHeadersDefaultCellStyle.Font = font;
+            Program.MWFont = font;
+            // Mono draws no text in a header or row shorter than the font's line, and makes the rows anew from the
+            // template at every packet: the headers and the template are made just tall enough where the rule is short.
+            MWatch.dgvmarket.ColumnHeadersHeight = MWatch.dgvmarket.Font.Height + 5;
             if (MWatch.dgvmarket.Font.Size > 20)
             {
                 i = Convert.ToInt16(MWatch.dgvmarket.Font.Size);
                 int a = (i * 45) / 100;
+                MWatch.dgvmarket.RowTemplate.Height = Math.Max(i + a, MWatch.dgvmarket.Font.Height + 5);
                 foreach (DataGridViewRow r in MWatch.dgvmarket.Rows)
                 {
-                    r.Height = i + a;
+                    r.Height = MWatch.dgvmarket.RowTemplate.Height;
                     
                 }
             }
             else
             {
+                MWatch.dgvmarket.RowTemplate.Height = Math.Max(22, MWatch.dgvmarket.Font.Height + 5);
                 foreach (DataGridViewRow r in MWatch.dgvmarket.Rows)
                 {
-                    r.Height = 22;
+                    r.Height = MWatch.dgvmarket.RowTemplate.Height;
                 }
 
             }

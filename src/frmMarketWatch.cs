@@ -183,6 +183,7 @@ namespace Client_Application__Socket
                 dgvmarket.Width = Program.ScreenW;
                 dgvmarket.Height = Program.ScreenH;
 				dgvmarket.Font = Program.MWFont;
+				dgvmarket.DefaultCellStyle.Font = dgvmarket.ColumnHeadersDefaultCellStyle.Font = Program.MWFont;
 
 				if (dgvmarket.Font.Size > 20)
 				{
@@ -193,6 +194,9 @@ namespace Client_Application__Socket
 				{
 					dgvmarket.RowTemplate.Height = 22;
 				}
+				// Mono draws no text in a header or row shorter than the font's line: where the rule is short, they are made just tall enough.
+				dgvmarket.RowTemplate.Height = Math.Max(dgvmarket.RowTemplate.Height, dgvmarket.Font.Height + 5);
+				dgvmarket.ColumnHeadersHeight = dgvmarket.Font.Height + 5;
 				dgvmarket.RowsDefaultCellStyle.ForeColor = Program.MWFColor;
 				dgvmarket.RowsDefaultCellStyle.BackColor = Program.MWBColor;
 

@@ -150,6 +150,21 @@ namespace Client_Application__Socket.Tests
         }
 
         [Test]
+        public void SavedFontReachesCellsAndRowsFitIt()
+        {
+            File.WriteAllText(AppPath + "/Settings.txt", "Verdana, 14pt\n");
+            Program.MainForm.RestoreFromFile();
+            frmMarketWatch mw = OpenMarketWatch();
+            Assert.IsTrue(Until(() => mw.dgvmarket.Rows.Count > 1));
+            DataGridViewRow row = mw.dgvmarket.Rows[0];
+            Assert.AreEqual(14F, row.Cells[0].InheritedStyle.Font.Size);
+            Assert.AreEqual(14F, mw.dgvmarket.Columns[0].HeaderCell.InheritedStyle.Font.Size);
+            // Mono leaves a row or header blank when it is shorter than the font's line with some room.
+            Assert.GreaterOrEqual(row.Height, mw.dgvmarket.Font.Height + 5);
+            Assert.GreaterOrEqual(mw.dgvmarket.ColumnHeadersHeight, mw.dgvmarket.Font.Height + 5);
+        }
+
+        [Test]
         public void ExitSavesSettingsAndLoginAndLogsOut()
         {
             foreach (string name in new[] { "User", "Pass", "ServerIP", "Port" })
