@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net;
 using System.IO;
+using System.Text;
+using System.Security.Cryptography;
 
 using Microsoft.Win32;
 using System.Data.OleDb;
@@ -198,12 +200,14 @@ namespace Client_Application__Socket
                 if (Program.logindone == true)
                 {
                     Application.CommonAppDataRegistry.SetValue("User", Program.UName);
-                    Application.CommonAppDataRegistry.SetValue("Pass", Program.PWord);
+                    // The password is kept for this user alone, encrypted for this user; no copy stays in the machine-wide key.
+                    Application.UserAppDataRegistry.SetValue("Pass", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Program.PWord), null, DataProtectionScope.CurrentUser)));
+                    Application.CommonAppDataRegistry.DeleteValue("Pass", false);
                     Application.CommonAppDataRegistry.SetValue("ServerIP", Program.ServerIP);
                     Application.CommonAppDataRegistry.SetValue("Port", Program.Port);
                     SaveToFile();
                     urlstr = "http://quotes-server.example/LivePrice/M/Logout.aspx";
-                    newurlstr = urlstr + "?username=" + Program.UName + "&password=" + Program.PWord;
+                    newurlstr = urlstr + "?username=" + Uri.EscapeDataString(Program.UName) + "&password=" + Uri.EscapeDataString(Program.PWord);
                     request = System.Net.WebRequest.Create(newurlstr);
                     response = request.GetResponse();
                 }
@@ -286,7 +290,7 @@ namespace Client_Application__Socket
             StatusStrip.Items[3].Text = "Date---" + DateTime.Now.ToShortDateString();
             StatusStrip.Items[4].Text = "Time---" + DateTime.Now.ToLongTimeString();
             Program.AppPath = Application.StartupPath;
-            Program.AppPath = Program.AppPath.Replace("\\bin\\debug", "");
+            Program.AppPath = System.Text.RegularExpressions.Regex.Replace(Program.AppPath, "\\\\bin\\\\debug", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             RestoreFromFile();
             Program.RowChange = false;
             
@@ -450,7 +454,7 @@ namespace Client_Application__Socket
                     }
                     for (i = 0; i <= MWatch.dgvmarket.Columns.Count - 1; i++)
                     {
-                        if(Program.StrCol.Contains(MWatch.dgvmarket.Columns[i].HeaderText) == true)
+                        if(Program.StrCol.Contains("'" + MWatch.dgvmarket.Columns[i].HeaderText + "'") == true)
                         { 
                             MWatch.dgvmarket.Columns[i].Visible = true; 
                         }

@@ -17,8 +17,8 @@ namespace Client_Application__Socket
         public static string AppPath;
         public static string StrCol;
         /// <summary>
-        /// Both arrays are fixed at 100 slots, so any index from 100 upward throws
-        /// IndexOutOfRangeException.
+        /// Both arrays start with 100 slots: the market watch sizes TotalRows to the feed's first
+        /// packet, and RWS is replaced by each read of RowSettings.txt.
         /// </summary>
         public static string[] TotalRows = new string[100];
         public static string[] RWS = new string[100];

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 
 namespace Client_Application__Socket
@@ -19,7 +21,8 @@ namespace Client_Application__Socket
         {
             // The values File > Exit saved; where the registry has none the boxes stay empty.
             txtusername.Text = (string)Application.CommonAppDataRegistry.GetValue("User", "");
-            txtpassword.Text = (string)Application.CommonAppDataRegistry.GetValue("Pass", "");
+            string pass = (string)Application.UserAppDataRegistry.GetValue("Pass", "");
+            txtpassword.Text = pass == "" ? "" : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(pass), null, DataProtectionScope.CurrentUser));
             txtserverip.Text = (string)Application.CommonAppDataRegistry.GetValue("ServerIP", "");
             txtport.Text = (string)Application.CommonAppDataRegistry.GetValue("Port", "");
         }
@@ -33,7 +36,7 @@ namespace Client_Application__Socket
                 Program.ServerIP = txtserverip.Text;
                 Program.Port = txtport.Text;
                 urlstr = "http://quotes-server.example/LivePrice/M/Login.aspx";
-                newurlstr = urlstr + "?username=" + Program.UName + "&password=" + Program.PWord;
+                newurlstr = urlstr + "?username=" + Uri.EscapeDataString(Program.UName) + "&password=" + Uri.EscapeDataString(Program.PWord);
                 request = System.Net.WebRequest.Create(newurlstr);
                 response = request.GetResponse();
                 StreamReader sr = new StreamReader(response.GetResponseStream());

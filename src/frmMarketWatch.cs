@@ -77,6 +77,11 @@ namespace Client_Application__Socket
 				{
 					components.Dispose();
 				}
+				// The feed's socket goes with the window, so its reads stop.
+				if(m_clientSocket != null)
+				{
+					m_clientSocket.Close();
+				}
 			}
 			base.Dispose( disposing );
 		}
@@ -210,7 +215,7 @@ namespace Client_Application__Socket
 				
 				//	Check Excel Export.
 				urlstr = "http://realtime.quotes.example/LivePrice/M/ExcelEnable.aspx";
-				newurlstr = urlstr + "?username=" + Program.UName + "&password=" + Program.PWord;
+				newurlstr = urlstr + "?username=" + Uri.EscapeDataString(Program.UName) + "&password=" + Uri.EscapeDataString(Program.PWord);
 
 				request = WebRequest.Create(newurlstr);
 				response = request.GetResponse();
@@ -227,7 +232,7 @@ namespace Client_Application__Socket
 
 				//	Get Symbols.
 				urlstr = "http://realtime.quotes.example/LivePrice/M/GetSymbols.aspx";
-				newurlstr = urlstr + "?username=" + Program.UName + "&password=" + Program.PWord;
+				newurlstr = urlstr + "?username=" + Uri.EscapeDataString(Program.UName) + "&password=" + Uri.EscapeDataString(Program.PWord);
 
 				request = WebRequest.Create(newurlstr);
 				response = request.GetResponse();
@@ -314,6 +319,7 @@ namespace Client_Application__Socket
                             break;
                     }
                 }
+                sr.Close();
             }
         }
 
@@ -391,13 +397,22 @@ namespace Client_Application__Socket
 			{
 				SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
 				int iRx  = theSockId.thisSocket.EndReceive (asyn);
+				// No bytes: the server closed the connection.
+				if (iRx == 0)
+				{
+					theSockId.thisSocket.Close();
+					return;
+				}
 				char[] chars = new char[iRx +  1];
 				System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
 				int charLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
-				System.String szData = new System.String(chars);
+				// A message ("#" to "*") may come in more than one read: what follows the last "*" waits for the rest.
+				System.String szData = sb.Append(chars, 0, charLen).ToString();
 
 				if((szData.ToString().IndexOf("#") !=-1) && (szData.ToString().IndexOf("*") !=-1))
 				{
+					szData = szData.Substring(0, szData.LastIndexOf("*") + 1);
+					sb.Remove(0, szData.Length);
 					// The grid's table is changed on the window's thread: Mono's grid fails when the feed's thread changes it.
 					if (!this.IsDisposed)
 						this.BeginInvoke(new Action<string>(this.ReadData), new object[]{szData.ToString()});
@@ -770,6 +785,10 @@ namespace Client_Application__Socket
                         lines = headerdata.Split('\r');
                         l = lines.GetUpperBound(0);
                         Program.TotItem = 0;
+                        // As many items as this packet's lines or the saved order hold.
+                        Program.TotalRows = new string[l];
+                        rs = new string[Math.Max(l, Program.RWS.Length)];
+                        status = new int[Math.Max(l, Program.RWS.Length) + 2, 50];
                         if (l > 1)
                         {
                             for (i = 0; i <= l - 1; i++)
@@ -865,7 +884,7 @@ namespace Client_Application__Socket
 
                     for (i = 0; i <= dgvmarket.Columns.Count - 1; i++)
                     {
-                        if (Program.StrCol.Contains(dgvmarket.Columns[i].HeaderText))
+                        if (Program.StrCol.Contains("'" + dgvmarket.Columns[i].HeaderText + "'"))
                         {
                             dgvmarket.Columns[i].Visible = true;
                         }
@@ -1021,6 +1040,10 @@ namespace Client_Application__Socket
 				//  Create Copy of Ram Table.
                 string tmpstr;
                 int rowIndex, colIndex;
+                // As many as the table's rows and the new order's items.
+                dummy = new string[dttb.Rows.Count];
+                rs = new string[Program.RWS.Length];
+                status = new int[Program.RWS.Length + 2, 50];
                 for (rowIndex = 0; rowIndex < dttb.Rows.Count; rowIndex++)
 				{
 					tmpstr = "";

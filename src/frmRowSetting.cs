@@ -27,8 +27,8 @@ namespace Client_Application__Socket
         {
             try
             {
-                // The current order is copied into a fixed array of 100 before anything changes.
-                // This fails when the live order holds more than 100 entries.
+                // The current order is copied, into an array of its length, before anything changes.
+                this.oldRWS = new string[Program.RWS.Length];
                 Program.RWS.CopyTo(this.oldRWS, 0);
                 this.lsttotal.Items.Clear();
                 // The full list is filled from the first TotItem entries of TotalRows.

@@ -82,7 +82,7 @@ namespace QuoteServer
             switch (Path.GetFileName(url.AbsolutePath))
             {
                 case "Login.aspx": body = account != null ? "True" : "False"; break;
-                case "Logout.aspx": body = "True"; Console.WriteLine("Logout: " + user); break;
+                case "Logout.aspx": body = account != null ? "True" : "False"; if (account != null) Console.WriteLine("Logout: " + user); break;
                 case "ExcelEnable.aspx": body = account != null ? account[2] : "False"; break;
                 case "GetSymbols.aspx": body = string.Join(",", symbols.ToArray()); break;
                 default: status = "404 Not Found"; body = "Not Found"; break;

@@ -10,7 +10,7 @@ namespace Client_Application__Socket.Tests
         public void ExcelUserExportsTheVisibleGrid()
         {
             Program.StrCol = "'Symbol','Bid','LTP'";
-            frmMarketWatch mw = OpenMarketWatch("trader", "trader123");
+            frmMarketWatch mw = OpenMarketWatch("trader", "trader&123");
             Assert.AreSame(mw.ContextMenuStrip1, mw.dgvmarket.ContextMenuStrip);
             Assert.IsTrue(mw.mnuexcel.Enabled);
             Assert.IsTrue(Until(() => mw.dgvmarket.RowCount > 5));

@@ -23,7 +23,7 @@ namespace Client_Application__Socket.Tests
         public void Start()
         {
             string users = Path.Combine(Path.GetTempPath(), "liveprice-users.txt");
-            File.WriteAllText(users, File.ReadAllText(Path.Combine(Stubs, "users.txt")) + "trader,trader123,True\n");
+            File.WriteAllText(users, File.ReadAllText(Path.Combine(Stubs, "users.txt")) + "trader,trader&123,True\n");
             server = new Process();
             server.StartInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuoteServer.exe") + "\" 28080 " + FeedPort
                 + " \"" + users + "\" \"" + Path.Combine(Stubs, "quotes.txt") + "\"");
@@ -124,7 +124,7 @@ namespace Client_Application__Socket.Tests
         /// <summary>Logs in (the shipped user unless told) and opens View > MarketWatch, waiting for the feed's first packet.</summary>
         public static frmMarketWatch OpenMarketWatch(string user = "demo", string password = "demo123")
         {
-            Login(user, password);
+            Assert.IsNull(Login(user, password), "login refused");
             Program.MainForm.mnumarketwatch.PerformClick();
             Assert.IsTrue(Until(() => Program.TotItem > 0), "no packet from the feed");
             return Program.MainForm.MWatch;

@@ -1,7 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -25,6 +29,97 @@ namespace Client_Application__Socket.Tests
             foreach (DataGridViewRow row in mw.dgvmarket.Rows)
                 if (symbol.Equals(row.Cells[0].Value)) return row.Cells[column];
             return null;
+        }
+
+        TcpListener ownFeed;
+
+        /// <summary>Opens the market watch on a feed of the test's own on loopback, in place of the stand-in's; returns the feed's end.</summary>
+        TcpClient OpenOwnFeed()
+        {
+            ownFeed = new TcpListener(IPAddress.Loopback, 28231);
+            ownFeed.Start();
+            Login("demo", "demo123");
+            Program.Port = "28231";
+            Program.MainForm.mnumarketwatch.PerformClick();
+            return ownFeed.AcceptTcpClient();
+        }
+
+        [TearDown]
+        public void StopOwnFeed()
+        {
+            if (ownFeed != null) ownFeed.Stop();
+        }
+
+        static void Send(TcpClient feed, string text)
+        {
+            byte[] data = Encoding.ASCII.GetBytes(text);
+            feed.GetStream().Write(data, 0, data.Length);
+        }
+
+        static string Packet(params string[] symbols)
+        {
+            string packet = "#<Time>10:00:00<Timeend><Col>Symbol,Bid,0,Ask,0,LTP,0<Colend>";
+            foreach (string symbol in symbols) packet += "<Quote>" + symbol + ",1.00,2,2.00,2,3.00,2<Quoteend>";
+            return packet + "*";
+        }
+
+        static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            Until(() => DateTime.Now > end);
+        }
+
+        [Test]
+        public void FeedMessageInTwoReadsShowsWholeAndClosingTheWindowClosesTheFeed()
+        {
+            TcpClient feed = OpenOwnFeed();
+            frmMarketWatch mw = Program.MainForm.MWatch;
+            string packet = Packet("GOLD", "SILVER");
+            int cut = packet.IndexOf("SILVER") + 3;
+            Send(feed, packet.Substring(0, cut));
+            Wait(300);
+            Send(feed, packet.Substring(cut));
+            Assert.IsTrue(Until(() => Rows(mw) == "GOLD,SILVER"), Rows(mw));
+
+            mw.Close();
+            Assert.IsTrue(Until(() => mw.IsDisposed));
+            feed.ReceiveTimeout = 5000;
+            byte[] buffer = new byte[1000];
+            while (feed.GetStream().Read(buffer, 0, buffer.Length) > 0) { }
+        }
+
+        [Test]
+        public void FeedClosedByServerLeavesNoReadSpinning()
+        {
+            TcpClient feed = OpenOwnFeed();
+            frmMarketWatch mw = Program.MainForm.MWatch;
+            Send(feed, Packet("GOLD"));
+            Assert.IsTrue(Until(() => Rows(mw) == "GOLD"), Rows(mw));
+            feed.Close();
+            Wait(500);
+            TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+            Wait(2000);
+            Assert.Less((Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalSeconds, 1);
+        }
+
+        [Test]
+        public void HundredSymbolsAllShowAndTakeANewOrder()
+        {
+            string[] symbols = new string[100];
+            for (int n = 0; n < 100; n++) symbols[n] = "S" + (n + 1).ToString("000");
+            TcpClient feed = OpenOwnFeed();
+            frmMarketWatch mw = Program.MainForm.MWatch;
+            Send(feed, Packet(symbols));
+            Assert.IsTrue(Until(() => Rows(mw) == string.Join(",", symbols)), Rows(mw));
+            Assert.IsNull(Answer("OK", () => Program.MainForm.mnurows.PerformClick()));
+            frmRowSetting rows = Program.MainForm.RSetting;
+            Assert.AreEqual(100, rows.lstselected.Items.Count);
+            rows.lstselected.SelectedIndex = 99;
+            rows.cmdup.PerformClick();
+            Assert.AreEqual("Save", Answer("OK", () => rows.cmdsave.PerformClick()));
+            symbols[98] = "S100";
+            symbols[99] = "S099";
+            Assert.IsTrue(Until(() => Rows(mw) == string.Join(",", symbols)), Rows(mw));
         }
 
         [Test]
@@ -169,14 +264,18 @@ namespace Client_Application__Socket.Tests
         {
             foreach (string name in new[] { "User", "Pass", "ServerIP", "Port" })
                 Application.CommonAppDataRegistry.DeleteValue(name, false);
-            OpenMarketWatch();
+            Application.UserAppDataRegistry.DeleteValue("Pass", false);
+            OpenMarketWatch("trader", "trader&123");
             Assert.AreEqual("LiveRate Client", Answer("Yes", () => Program.MainForm.mnuexit.PerformClick()));
             Assert.IsTrue(File.Exists(AppPath + "/Settings.txt"));
-            Assert.IsTrue(Until(() => { lock (StandIn.Output) return StandIn.Output.Contains("Logout: demo"); }));
+            Assert.IsTrue(Until(() => { lock (StandIn.Output) return StandIn.Output.Contains("Logout: trader"); }));
+            // The password is in no machine-wide key and in no key as plain text.
+            Assert.IsNull(Application.CommonAppDataRegistry.GetValue("Pass"));
+            Assert.AreNotEqual("trader&123", Application.UserAppDataRegistry.GetValue("Pass"));
             // The next login form starts from what Exit saved.
             frmLogin login = new frmLogin();
             login.Show();
-            Assert.AreEqual(new[] { "demo", "demo123", "127.0.0.1", StandIn.FeedPort },
+            Assert.AreEqual(new[] { "trader", "trader&123", "127.0.0.1", StandIn.FeedPort },
                 new[] { login.txtusername.Text, login.txtpassword.Text, login.txtserverip.Text, login.txtport.Text });
             login.Close();
         }
