@@ -66,8 +66,7 @@ namespace Client_Application__Socket.Tests
             if (Program.MainForm.MWatch != null && Program.MainForm.MWatch.m_clientSocket != null)
                 Program.MainForm.MWatch.m_clientSocket.Close();
             // The feed's last updates reach the window before it goes.
-            DateTime end = DateTime.Now.AddMilliseconds(300);
-            Until(() => DateTime.Now > end);
+            Wait(300);
             Program.MainForm.Dispose();
             Directory.Delete(AppPath, true);
         }
@@ -83,6 +82,13 @@ namespace Client_Application__Socket.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>Lets the window process its messages for the given time.</summary>
+        public static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            Until(() => DateTime.Now > end);
         }
 
         /// <summary>Runs the action and clicks the given button of the message box it shows, as a user would;

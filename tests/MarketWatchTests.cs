@@ -63,12 +63,6 @@ namespace Client_Application__Socket.Tests
             return packet + "*";
         }
 
-        static void Wait(int milliseconds)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            Until(() => DateTime.Now > end);
-        }
-
         [Test]
         public void FeedMessageInTwoReadsShowsWholeAndClosingTheWindowClosesTheFeed()
         {
