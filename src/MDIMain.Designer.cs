@@ -23,7 +23,7 @@ namespace Client_Application__Socket
             this.mnuexit = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnumarketwatch = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuaddcolumn = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnucastingrate = new System.Windows.Forms.ToolStripMenuItem();
             this.SettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnurows = new System.Windows.Forms.ToolStripMenuItem();
             this.mnucolumns = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,8 +32,8 @@ namespace Client_Application__Socket
             this.mnubackcolor = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuhigh = new System.Windows.Forms.ToolStripMenuItem();
             this.mnulow = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnubachhigh = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnubacklow = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuforehigh = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuforelow = new System.Windows.Forms.ToolStripMenuItem();
             this.HelpMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuaboutus = new System.Windows.Forms.ToolStripMenuItem();
             this.StatusStrip = new System.Windows.Forms.StatusStrip();
@@ -103,7 +103,7 @@ namespace Client_Application__Socket
             // 
             this.ViewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnumarketwatch,
-            this.mnuaddcolumn});
+            this.mnucastingrate});
             this.ViewMenu.Name = "ViewMenu";
             this.ViewMenu.Size = new System.Drawing.Size(48, 20);
             this.ViewMenu.Text = "&View";
@@ -115,12 +115,12 @@ namespace Client_Application__Socket
             this.mnumarketwatch.Text = "&MarketWatch";
             this.mnumarketwatch.Click += new System.EventHandler(this.mnumarketwatch_Click);
             // 
-            // mnuaddcolumn
+            // mnucastingrate
             // 
-            this.mnuaddcolumn.Name = "mnuaddcolumn";
-            this.mnuaddcolumn.Size = new System.Drawing.Size(205, 22);
-            this.mnuaddcolumn.Text = "Casting Rate Setting";
-            this.mnuaddcolumn.Click += new System.EventHandler(this.mnuaddcolumn_Click);
+            this.mnucastingrate.Name = "mnucastingrate";
+            this.mnucastingrate.Size = new System.Drawing.Size(205, 22);
+            this.mnucastingrate.Text = "Casting Rate Setting";
+            this.mnucastingrate.Click += new System.EventHandler(this.mnucastingrate_Click);
             // 
             // SettingsMenu
             // 
@@ -132,8 +132,8 @@ namespace Client_Application__Socket
             this.mnubackcolor,
             this.mnuhigh,
             this.mnulow,
-            this.mnubachhigh,
-            this.mnubacklow});
+            this.mnuforehigh,
+            this.mnuforelow});
             this.SettingsMenu.Name = "SettingsMenu";
             this.SettingsMenu.Size = new System.Drawing.Size(66, 20);
             this.SettingsMenu.Text = "Se&ttings";
@@ -187,19 +187,19 @@ namespace Client_Application__Socket
             this.mnulow.Text = "HighLight - Back &Low Color";
             this.mnulow.Click += new System.EventHandler(this.mnulow_Click);
             // 
-            // mnubachhigh
+            // mnuforehigh
             // 
-            this.mnubachhigh.Name = "mnubachhigh";
-            this.mnubachhigh.Size = new System.Drawing.Size(243, 22);
-            this.mnubachhigh.Text = "HighLight - Fore High Color";
-            this.mnubachhigh.Click += new System.EventHandler(this.mnubachhigh_Click);
+            this.mnuforehigh.Name = "mnuforehigh";
+            this.mnuforehigh.Size = new System.Drawing.Size(243, 22);
+            this.mnuforehigh.Text = "HighLight - Fore High Color";
+            this.mnuforehigh.Click += new System.EventHandler(this.mnuforehigh_Click);
             // 
-            // mnubacklow
+            // mnuforelow
             // 
-            this.mnubacklow.Name = "mnubacklow";
-            this.mnubacklow.Size = new System.Drawing.Size(243, 22);
-            this.mnubacklow.Text = "HighLight - Fore Low Color";
-            this.mnubacklow.Click += new System.EventHandler(this.mnubacklow_Click);
+            this.mnuforelow.Name = "mnuforelow";
+            this.mnuforelow.Size = new System.Drawing.Size(243, 22);
+            this.mnuforelow.Text = "HighLight - Fore Low Color";
+            this.mnuforelow.Click += new System.EventHandler(this.mnuforelow_Click);
             // 
             // HelpMenu
             // 
@@ -406,15 +406,15 @@ namespace Client_Application__Socket
         internal System.Windows.Forms.ToolStripMenuItem mnuexit;
         internal System.Windows.Forms.ToolStripMenuItem ViewMenu;
         internal System.Windows.Forms.ToolStripMenuItem mnumarketwatch;
-        internal System.Windows.Forms.ToolStripMenuItem mnuaddcolumn;
+        internal System.Windows.Forms.ToolStripMenuItem mnucastingrate;
         internal System.Windows.Forms.ToolStripMenuItem SettingsMenu;
         internal System.Windows.Forms.ToolStripMenuItem mnufont;
         internal System.Windows.Forms.ToolStripMenuItem mnuforecolor;
         internal System.Windows.Forms.ToolStripMenuItem mnubackcolor;
         internal System.Windows.Forms.ToolStripMenuItem mnuhigh;
         internal System.Windows.Forms.ToolStripMenuItem mnulow;
-        internal System.Windows.Forms.ToolStripMenuItem mnubachhigh;
-        internal System.Windows.Forms.ToolStripMenuItem mnubacklow;
+        internal System.Windows.Forms.ToolStripMenuItem mnuforehigh;
+        internal System.Windows.Forms.ToolStripMenuItem mnuforelow;
         internal System.Windows.Forms.ToolStripMenuItem mnurows;
         internal System.Windows.Forms.ToolStripMenuItem mnucolumns;
         internal System.Windows.Forms.ToolStripMenuItem HelpMenu;

@@ -296,7 +296,7 @@ namespace Client_Application__Socket
             
         }
 
-        private void mnuaddcolumn_Click(object sender, EventArgs e)
+        private void mnucastingrate_Click(object sender, EventArgs e)
         {
             if (CastRate != null)
             {
@@ -384,14 +384,14 @@ namespace Client_Application__Socket
             SaveToFile();
         }
 
-        private void mnubachhigh_Click(object sender, EventArgs e)
+        private void mnuforehigh_Click(object sender, EventArgs e)
         {
             ColorDialog1.ShowDialog();
             Program.ForeHigh = ColorDialog1.Color;
             SaveToFile();
         }
 
-        private void mnubacklow_Click(object sender, EventArgs e)
+        private void mnuforelow_Click(object sender, EventArgs e)
         {
             ColorDialog1.ShowDialog();
             Program.ForeLow = ColorDialog1.Color;

@@ -36,7 +36,7 @@ namespace Client_Application__Socket.Tests
         public void CastingRateSaveWritesFileAndSlots()
         {
             OpenMarketWatch();
-            Program.MainForm.mnuaddcolumn.PerformClick();
+            Program.MainForm.mnucastingrate.PerformClick();
             frmCastingRate rate = Program.MainForm.CastRate;
             CollectionAssert.Contains(rate.cboitem1.Items, "GOLD");
             rate.cboitem1.Text = "GOLD";
