@@ -38,8 +38,8 @@ namespace Client_Application__Socket
             this.mnuaboutus = new System.Windows.Forms.ToolStripMenuItem();
             this.StatusStrip = new System.Windows.Forms.StatusStrip();
             this.lblconnection = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblgval = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblsval = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblval1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblval2 = new System.Windows.Forms.ToolStripStatusLabel();
             this.lbldate = new System.Windows.Forms.ToolStripStatusLabel();
             this.lbltime = new System.Windows.Forms.ToolStripStatusLabel();
             this.ColorDialog1 = new System.Windows.Forms.ColorDialog();
@@ -53,8 +53,8 @@ namespace Client_Application__Socket
             this.lblval3 = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblval4 = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblval5 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.lblval7 = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblval6 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblval7 = new System.Windows.Forms.ToolStripStatusLabel();
             this.MenuStrip.SuspendLayout();
             this.StatusStrip.SuspendLayout();
             this.Panel1.SuspendLayout();
@@ -222,8 +222,8 @@ namespace Client_Application__Socket
             this.StatusStrip.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.StatusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lblconnection,
-            this.lblgval,
-            this.lblsval,
+            this.lblval1,
+            this.lblval2,
             this.lbldate,
             this.lbltime});
             this.StatusStrip.Location = new System.Drawing.Point(0, 495);
@@ -240,19 +240,19 @@ namespace Client_Application__Socket
             this.lblconnection.Size = new System.Drawing.Size(150, 25);
             this.lblconnection.Text = "Not Connected";
             // 
-            // lblgval
+            // lblval1
             // 
-            this.lblgval.AutoSize = false;
-            this.lblgval.ForeColor = System.Drawing.Color.Purple;
-            this.lblgval.Name = "lblgval";
-            this.lblgval.Size = new System.Drawing.Size(200, 25);
+            this.lblval1.AutoSize = false;
+            this.lblval1.ForeColor = System.Drawing.Color.Purple;
+            this.lblval1.Name = "lblval1";
+            this.lblval1.Size = new System.Drawing.Size(200, 25);
             // 
-            // lblsval
+            // lblval2
             // 
-            this.lblsval.AutoSize = false;
-            this.lblsval.ForeColor = System.Drawing.Color.Purple;
-            this.lblsval.Name = "lblsval";
-            this.lblsval.Size = new System.Drawing.Size(200, 25);
+            this.lblval2.AutoSize = false;
+            this.lblval2.ForeColor = System.Drawing.Color.Purple;
+            this.lblval2.Name = "lblval2";
+            this.lblval2.Size = new System.Drawing.Size(200, 25);
             // 
             // lbldate
             // 
@@ -329,8 +329,8 @@ namespace Client_Application__Socket
             this.lblval3,
             this.lblval4,
             this.lblval5,
-            this.lblval7,
-            this.lblval6});
+            this.lblval6,
+            this.lblval7});
             this.StatusStrip1.Location = new System.Drawing.Point(0, 24);
             this.StatusStrip1.Name = "StatusStrip1";
             this.StatusStrip1.Size = new System.Drawing.Size(974, 30);
@@ -358,19 +358,19 @@ namespace Client_Application__Socket
             this.lblval5.Name = "lblval5";
             this.lblval5.Size = new System.Drawing.Size(200, 25);
             // 
-            // lblval7
-            // 
-            this.lblval7.AutoSize = false;
-            this.lblval7.ForeColor = System.Drawing.Color.Purple;
-            this.lblval7.Name = "lblval7";
-            this.lblval7.Size = new System.Drawing.Size(200, 25);
-            // 
             // lblval6
             // 
             this.lblval6.AutoSize = false;
             this.lblval6.ForeColor = System.Drawing.Color.Purple;
             this.lblval6.Name = "lblval6";
             this.lblval6.Size = new System.Drawing.Size(200, 25);
+            // 
+            // lblval7
+            // 
+            this.lblval7.AutoSize = false;
+            this.lblval7.ForeColor = System.Drawing.Color.Purple;
+            this.lblval7.Name = "lblval7";
+            this.lblval7.Size = new System.Drawing.Size(200, 25);
             // 
             // MDIMain
             // 
@@ -421,8 +421,8 @@ namespace Client_Application__Socket
         internal System.Windows.Forms.ToolStripMenuItem mnuaboutus;
         internal System.Windows.Forms.StatusStrip StatusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel lblconnection;
-        internal System.Windows.Forms.ToolStripStatusLabel lblgval;
-        internal System.Windows.Forms.ToolStripStatusLabel lblsval;
+        internal System.Windows.Forms.ToolStripStatusLabel lblval1;
+        internal System.Windows.Forms.ToolStripStatusLabel lblval2;
         internal System.Windows.Forms.ToolStripStatusLabel lbldate;
         internal System.Windows.Forms.ToolStripStatusLabel lbltime;
         internal System.Windows.Forms.ColorDialog ColorDialog1;
@@ -436,7 +436,7 @@ namespace Client_Application__Socket
         internal System.Windows.Forms.ToolStripStatusLabel lblval3;
         internal System.Windows.Forms.ToolStripStatusLabel lblval4;
         internal System.Windows.Forms.ToolStripStatusLabel lblval5;
-        internal System.Windows.Forms.ToolStripStatusLabel lblval7;
         internal System.Windows.Forms.ToolStripStatusLabel lblval6;
+        internal System.Windows.Forms.ToolStripStatusLabel lblval7;
     }
 }

@@ -17,7 +17,7 @@ namespace Client_Application__Socket
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRowSetting));
             this.Label1 = new System.Windows.Forms.Label();
-            this.UsernameLabel = new System.Windows.Forms.Label();
+            this.lbltotal = new System.Windows.Forms.Label();
             this.cmddown = new System.Windows.Forms.Button();
             this.cmdup = new System.Windows.Forms.Button();
             this.cmdaddall = new System.Windows.Forms.Button();
@@ -42,17 +42,17 @@ namespace Client_Application__Socket
             this.Label1.Text = "Selecter Items";
             this.Label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // UsernameLabel
+            // lbltotal
             // 
-            this.UsernameLabel.AutoSize = true;
-            this.UsernameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.UsernameLabel.Location = new System.Drawing.Point(14, 13);
-            this.UsernameLabel.Margin = new System.Windows.Forms.Padding(5, 0, 5, 0);
-            this.UsernameLabel.Name = "UsernameLabel";
-            this.UsernameLabel.Size = new System.Drawing.Size(70, 20);
-            this.UsernameLabel.TabIndex = 317;
-            this.UsernameLabel.Text = "All Items";
-            this.UsernameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbltotal.AutoSize = true;
+            this.lbltotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbltotal.Location = new System.Drawing.Point(14, 13);
+            this.lbltotal.Margin = new System.Windows.Forms.Padding(5, 0, 5, 0);
+            this.lbltotal.Name = "lbltotal";
+            this.lbltotal.Size = new System.Drawing.Size(70, 20);
+            this.lbltotal.TabIndex = 317;
+            this.lbltotal.Text = "All Items";
+            this.lbltotal.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // cmddown
             // 
@@ -171,7 +171,7 @@ namespace Client_Application__Socket
             this.BackColor = System.Drawing.Color.AntiqueWhite;
             this.ClientSize = new System.Drawing.Size(500, 305);
             this.Controls.Add(this.Label1);
-            this.Controls.Add(this.UsernameLabel);
+            this.Controls.Add(this.lbltotal);
             this.Controls.Add(this.cmddown);
             this.Controls.Add(this.cmdup);
             this.Controls.Add(this.cmdaddall);
@@ -193,7 +193,7 @@ namespace Client_Application__Socket
         }
 
         internal System.Windows.Forms.Label Label1;
-        internal System.Windows.Forms.Label UsernameLabel;
+        internal System.Windows.Forms.Label lbltotal;
         internal System.Windows.Forms.Button cmddown;
         internal System.Windows.Forms.Button cmdup;
         internal System.Windows.Forms.Button cmdaddall;
