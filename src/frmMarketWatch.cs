@@ -409,13 +409,13 @@ namespace Client_Application__Socket
 				// A message ("#" to "*") may come in more than one read: what follows the last "*" waits for the rest.
 				System.String szData = sb.Append(chars, 0, charLen).ToString();
 
-				if((szData.ToString().IndexOf("#") !=-1) && (szData.ToString().IndexOf("*") !=-1))
+				if((szData.IndexOf("#") !=-1) && (szData.IndexOf("*") !=-1))
 				{
 					szData = szData.Substring(0, szData.LastIndexOf("*") + 1);
 					sb.Remove(0, szData.Length);
 					// The grid's table is changed on the window's thread: Mono's grid fails when the feed's thread changes it.
 					if (!this.IsDisposed)
-						this.BeginInvoke(new Action<string>(this.ReadData), new object[]{szData.ToString()});
+						this.BeginInvoke(new Action<string>(this.ReadData), new object[]{szData});
 				}
 				WaitForData();
 			}
@@ -444,14 +444,10 @@ namespace Client_Application__Socket
 				TimeZone otimeZone = TimeZone.CurrentTimeZone;
 				string dttm = null;
 	
-				dt_myZoneTime = DateTime.Now;
-				dt_myZoneTime = DateTime.UtcNow.AddHours(otimeZone.GetUtcOffset(Convert.ToDateTime(l)).Hours);
-				dt_myZoneTime = DateTime.UtcNow.AddMinutes(otimeZone.GetUtcOffset(Convert.ToDateTime(l)).Minutes);
 				dt_myZoneTime = DateTime.UtcNow.AddSeconds(otimeZone.GetUtcOffset(Convert.ToDateTime(l)).Seconds);
 
 				dt_localdatetime = dt_myZoneTime.AddHours(5);
 				dt_localdatetime = dt_localdatetime.AddMinutes(30);
-				dt_localdatetime = dt_localdatetime.AddSeconds(00);
 
 				dttm = dt_localdatetime.ToString("H:mm:ss");
 				AppendTimeOnStatusBar(dttm);
@@ -490,7 +486,7 @@ namespace Client_Application__Socket
 				a = l.Split(',');
 				k = 0;
 
-				cols = (a.GetUpperBound(0) + 1 - 1) / 2;
+				cols = a.GetUpperBound(0) / 2;
 				for (j = 0;j <= a.GetUpperBound(0) -1; j++)
 				{
 					if (j == 0)
@@ -723,32 +719,32 @@ namespace Client_Application__Socket
 						}
 						if(!string.IsNullOrEmpty(Program.AItem2))
 						{
-							if(a[0].ToString() == Program.AItem2)
+							if(a[0] == Program.AItem2)
 								Program.NewVal2 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal2;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem3))
 						{
-							if(a[0].ToString() == Program.AItem3)
+							if(a[0] == Program.AItem3)
 								Program.NewVal3 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal3;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem4))
 						{
-							if(a[0].ToString() == Program.AItem4)
+							if(a[0] == Program.AItem4)
 								Program.NewVal4 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal4;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem5))
 						{
-							if(a[0].ToString() == Program.AItem5)
+							if(a[0] == Program.AItem5)
 								Program.NewVal5 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal5;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem6))
 						{
-							if(a[0].ToString() == Program.AItem6)
+							if(a[0] == Program.AItem6)
 								Program.NewVal6 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal6;
 						}
 						if(!string.IsNullOrEmpty(Program.AItem7))
 						{
-							if(a[0].ToString() == Program.AItem7)
+							if(a[0] == Program.AItem7)
 								Program.NewVal7 = Convert.ToDecimal(a[ltpcol]) + Program.ItemVal7;
 						}
 
