@@ -25,7 +25,7 @@ namespace Client_Application__Socket
             try
             {
                 // Each slot chooses from the symbols the feed has sent, as the Rows setting lists them.
-                for (i = 0; i <= 6; i++)
+                for (i = 0; i < cboitem.Length; i++)
                 {
                     cboitem[i].Items.Clear();
                     for (n = 0; n <= Program.TotItem - 1; n++)
@@ -38,7 +38,7 @@ namespace Client_Application__Socket
                     StreamReader SRdr = null;
                     // Line N of the file is slot N: symbol,caption,amount.
                     SRdr = new StreamReader(Program.AppPath + "\\CostSettings.txt");
-                    for (i = 0; i <= 6 && SRdr.EndOfStream == false; i++)
+                    for (i = 0; i < cboitem.Length && SRdr.EndOfStream == false; i++)
                     {
                         a = SRdr.ReadLine().Split(',');
                         cboitem[i].Text = a[0];
@@ -60,7 +60,7 @@ namespace Client_Application__Socket
             {
                 // ReadCostingRate converts every amount, so one that is not a number is refused before
                 // anything is written.
-                for (i = 0; i <= 6; i++)
+                for (i = 0; i < cboitem.Length; i++)
                 {
                     if (cboitem[i].Text != "" && !decimal.TryParse(txtamount[i].Text, out amount))
                     {
@@ -71,7 +71,7 @@ namespace Client_Application__Socket
                 StreamWriter SWtr = null;
                 // All seven slots are written, an empty one as ",,0", so an emptied slot is cleared.
                 SWtr = new StreamWriter(Program.AppPath + "\\CostSettings.txt");
-                for (i = 0; i <= 6; i++)
+                for (i = 0; i < cboitem.Length; i++)
                 {
                     if (cboitem[i].Text == "")
                         SWtr.WriteLine(",,0");
